@@ -37,11 +37,11 @@ public class LevelLocks : MonoBehaviour {
     public Texture Loading_Screen;
     public static LevelLocks instance;
     public virtual void OnGUI() {
-        if ((loading_on || loadingOn)) {
+        if (loading_on || loadingOn) {
             GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), Loading_Screen);
         }
         // Flags clear after drawing, so each request shows the picture for at least one GUI pass.
-        if (!(Application.isLoadingLevel)) {
+        if (!Application.isLoadingLevel) {
             loadingOn = false;
             loading_on = false;
         }
